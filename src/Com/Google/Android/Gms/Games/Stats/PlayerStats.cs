@@ -1,0 +1,20 @@
+//Auto-generated
+using UnityEngine;
+
+namespace Com.Google.Android.Gms.Games.Stats {
+/// <summary>
+/// Per-player statistics returned by Stats_LoadPlayerStatsResult.getPlayerStats.
+/// </summary>
+public interface PlayerStats {
+	float getAverageSessionLength ();
+	float getChurnProbability ();
+	int getDaysSinceLastPlayed ();
+	int getNumberOfPurchases ();
+	int getNumberOfSessions ();
+	float getSessionPercentile ();
+	float getSpendPercentile ();
+	float getSpendProbability ();
+	float getHighSpenderProbability ();
+	float getTotalSpendNext28Days ();
+}
+}

@@ -1,0 +1,13 @@
+//Auto-generated
+using UnityEngine;
+using Com.Google.Android.Gms.Common.Api;
+using Com.Google.Android.Gms.Games.Stats;
+
+namespace Com.Google.Android.Gms.Games.Stats {
+public interface Stats {
+	/// <summary>
+	/// The statistics arrive through the returned PendingResult, not directly.
+	/// </summary>
+	PendingResult<Stats_LoadPlayerStatsResultObject> loadPlayerStats (GoogleApiClient arg_GoogleApiClient_1, bool arg_bool_2);
+}
+}
