@@ -45,10 +45,10 @@ public class ComponentLeaderboard : MonoBehaviour
     void ReportScoreForLeaderboards()
     {
         // achievements - report
-       main.GetAchievements().ReportScore(long.Parse(main.GetPlayer().Candies), "LEADERBOARD_ID_ALL_CANDIES");
-       main.GetAchievements().ReportScore(main.GetPlayer().LeaderboardAllClicks, "LEADERBOARD_ID_ALL_CLICKS");
-       main.GetAchievements().ReportScore(main.GetPlayer().LeaderboardLoginTime, "LEADERBOARD_ID_LOGIN_TIME");
-       main.GetAchievements().ReportScore(main.GetPlayer().LeaderboardAllUsedBoosters, "LEADERBOARD_ID_USED_BOOSTERS");
+       main.GetAchievements().ReportScore(long.Parse(main.GetPlayer().Candies), GPGameServicesIds.leaderboard_all_candies);
+       main.GetAchievements().ReportScore(main.GetPlayer().LeaderboardAllClicks, GPGameServicesIds.leaderboard_all_clicks);
+       main.GetAchievements().ReportScore(main.GetPlayer().LeaderboardLoginTime, GPGameServicesIds.leaderboard_login_time);
+       main.GetAchievements().ReportScore(main.GetPlayer().LeaderboardAllUsedBoosters, GPGameServicesIds.leaderboard_all_used_boosters);
     }
 
     void UpdateAllClicks()

@@ -1,0 +1,23 @@
+// Stand-in for the Android Play services types (Com.Google.Android.Gms.*) that the vendored
+// interfaces in src/Com name: empty, since nothing calls them.
+namespace Com.Google.Android.Gms.Common.Api
+{
+	public class Status
+	{
+	}
+
+	public class PendingResult<R>
+	{
+	}
+
+	public class GoogleApiClient
+	{
+	}
+}
+
+namespace Com.Google.Android.Gms.Games.Stats
+{
+	public class Stats_LoadPlayerStatsResultObject
+	{
+	}
+}
