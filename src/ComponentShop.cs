@@ -1297,8 +1297,8 @@ public class ComponentShop : MonoBehaviour, ISaveLoadPrefs
         if (Offline12H > 0)
         {
             // The first product is int * int, which is at most 25000 * 50 = 1250000 and so safe.
-            // For example, at 10 percent: 25000 * 10 * 1.2 * 10 = 3000000.
-            double doublePrice = PRICE_12H_OFFLINE * Offline12H * 1.2 * Offline12H;
+            // For example, at 10 percent: 25000 * 10 * 1.2 * 10 / 5 = 600000.
+            double doublePrice = PRICE_12H_OFFLINE * Offline12H * 1.2 * Offline12H / 5;
             String textPrice = ((long)doublePrice).ToString(CandyClickPerSecond.PATTERN_SHOP_PRICE_FORMAT, main.
                 GetComponentCandyClickPerSecond().GetNumberFormatInfo());
             textPrice12HOfflice.text = textPrice;
