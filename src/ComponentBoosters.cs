@@ -293,7 +293,10 @@ public class ComponentBoosters : MonoBehaviour, ISaveLoadPrefs
 			break;
 		}
 
+		// The refresh clears the message, so an empty booster's message is put back after it.
+		string emptyBoosterMessage = textEmptyBooster.text;
 		UpdateFormComponents ();
+		textEmptyBooster.text = emptyBoosterMessage;
 	}
 
     public bool IsBoosterStarted ()
