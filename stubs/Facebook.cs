@@ -15,7 +15,7 @@ namespace Facebook.Unity
 
 		public static void ShareLink (Uri contentURL, string contentTitle, string contentDescription)
 		{
-			Console.WriteLine ("Share dialog: " + contentURL + " " + contentTitle + " \"" + contentDescription + "\"");
+			Console.WriteLine ("Share dialog: " + contentURL.OriginalString + ", \"" + contentTitle + "\", \"" + contentDescription + "\"");
 		}
 	}
 }
