@@ -28,14 +28,15 @@ public static class Program {
 				break;
 			}
 			string[] words = line.Trim ().Split (' ');
+			GameObject button = GameObject.Find (words [0]);
 			if (words [0] == "wait" && words.Length == 2) {
 				EngineLoop.Step (float.Parse (words [1], CultureInfo.InvariantCulture));
 			} else if (words [0] == "back") {
 				EngineLoop.PressKey (KeyCode.Escape);
 			} else if (words [0] == "pause" || words [0] == "resume") {
 				EngineLoop.Focus (words [0] == "resume");
-			} else if (GameObject.Find (words [0]) != null) {
-				onButtonClick.OnClickEvent (GameObject.Find (words [0]));
+			} else if (button != null) {
+				onButtonClick.OnClickEvent (button);
 			} else if (words [0].Length > 0) {
 				Console.WriteLine ("No visible button: " + words [0]);
 			}
