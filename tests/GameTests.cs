@@ -244,6 +244,10 @@ public class GameTests
 
 		Tap (MainPrefs.BUTTON_MORE_SHARE_ON_FB);
 		Assert.Contains ("I make 920 Candies. Can you make more ?", console.ToString ());
+		Assert.True (Visible (MainPrefs.BUTTON_REWARD_OVERLAY));
+		Assert.Equal ("100 Candies", more.textRewardOverlay.text);
+		Tap (MainPrefs.BUTTON_REWARD_OK);
+		Assert.Equal ("1020", Player.Candies);
 		Tap (MainPrefs.BUTTON_MORE_GAMES);
 		Tap (MainPrefs.BUTTON_MORE_FB_PAGE);
 		Tap (MainPrefs.BUTTON_MORE_GOOGLE_PLUS);
