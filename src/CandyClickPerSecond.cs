@@ -44,9 +44,10 @@ public class CandyClickPerSecond : MonoBehaviour {
 
     public void IncreaseCandy(long value) {
         var candies = long.Parse(main.GetPlayer().Candies);
+        candies += value;
         if (candies >= long.MaxValue || candies < 0) {
             candies = long.MaxValue;
-        } else candies += value;
+        }
         main.GetPlayer().Candies = candies.ToString();
         var sCandies = candies.ToString(PATTERN_CANDIES_FORMAT, numberFormat);
         textCandies.text = sCandies;

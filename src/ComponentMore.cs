@@ -70,8 +70,9 @@ public class ComponentMore : MonoBehaviour
     public void HideRewardedOverlay()
     {
         // Candies are credited only when the overlay is dismissed, using the last computed
-        // prizeSum.
+        // prizeSum; it is then cleared, so a second tap before the overlay closes pays nothing.
         main.GetComponentCandyClickPerSecond().IncreaseCandy(prizeSum);
+        prizeSum = 0;
         Animator rewardOverlayAnimator = GameObject.Find(MainPrefs.BUTTON_REWARD_OVERLAY).GetComponent<Animator>();
         rewardOverlayAnimator.Play(MainPrefs.ANIMATION_STATE_FORM_CLOSE);
         StartCoroutine(DeactivatedRewardedOverlay());

@@ -238,6 +238,7 @@ public class GameTests
 		Assert.True (Visible (MainPrefs.BUTTON_REWARD_OVERLAY));
 		Assert.Equal ("870 Candies", more.textRewardOverlay.text);
 		Tap (MainPrefs.BUTTON_REWARD_OK);
+		Tap (MainPrefs.BUTTON_REWARD_OK);
 		Assert.Equal ("920", Player.Candies);
 		Wait (0.3f);
 		Assert.False (Visible (MainPrefs.BUTTON_REWARD_OVERLAY));
