@@ -126,10 +126,7 @@ public class OnButtonClick : MonoBehaviour {
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_POWER_AUTO_CLICK)) {
 
-			// The first argument runs from 2 through 29 across the branches below, one number per
-			// item. Keep each number paired with that item's own CPS and price constants and its
-			// level and price Text fields.
-			main.GetComponentShop().Buy(2, ComponentShop.CPS_AUTO_CLICK, ComponentShop.PRICE_AUTO_CLICK,
+			main.GetComponentShop().Buy(ComponentShop.INDEX_AUTO_CLICK, ComponentShop.CPS_AUTO_CLICK, ComponentShop.PRICE_AUTO_CLICK,
 			                            main.GetComponentShop().textLevelAutoClick, main.GetComponentShop().textPriceAutoClick);
 
 			// Auto click is the only purchase that also hides the beginning hint.
@@ -137,163 +134,163 @@ public class OnButtonClick : MonoBehaviour {
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_APPLE)) {
 
-			main.GetComponentShop().Buy(3, ComponentShop.CPS_APPLE, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_APPLE, ComponentShop.CPS_APPLE, 
 			                            ComponentShop.PRICE_APPLE, main.GetComponentShop().textLevelApple, 
 			                            main.GetComponentShop().textPriceApple);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_STRAWBERRY)) {
 
-			main.GetComponentShop().Buy(4, ComponentShop.CPS_STRAWBERRY, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_STRAWBERRY, ComponentShop.CPS_STRAWBERRY, 
 			                            ComponentShop.PRICE_STRAWBERRY, main.GetComponentShop().textLevelStrawberry, 
 			                            main.GetComponentShop().textPriceStrawberry);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_TOASTER)) {
 
-			main.GetComponentShop().Buy(5, ComponentShop.CPS_TOASTER, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_TOASTER, ComponentShop.CPS_TOASTER, 
 			                            ComponentShop.PRICE_TOASTER, main.GetComponentShop().textLevelToaster, 
 			                            main.GetComponentShop().textPriceToaster);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_ICE_CREAM_FAB)) {
 
-			main.GetComponentShop().Buy(6, ComponentShop.CPS_ICE_CREAM_FAB, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_ICE_CREAM_FAB, ComponentShop.CPS_ICE_CREAM_FAB, 
 			                            ComponentShop.PRICE_ICE_CREAM_FAB, main.GetComponentShop().textLevelIceCreamFab, 
 			                            main.GetComponentShop().textPriceIceCreamFab);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_BUBBLES_FAB)) {
 
-			main.GetComponentShop().Buy(7, ComponentShop.CPS_BUBLES_FAB, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_BUBBLES_FAB, ComponentShop.CPS_BUBLES_FAB, 
 			                            ComponentShop.PRICE_BUBLES_FAB, main.GetComponentShop().textLevelBubblesFab, 
 			                            main.GetComponentShop().textPriceBubblesFab);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_CANDY_TREES)) {
 
-			main.GetComponentShop().Buy(8, ComponentShop.CPS_CANDY_TREES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_CANDY_TREES, ComponentShop.CPS_CANDY_TREES, 
 			                            ComponentShop.PRICE_CANDY_TREES, main.GetComponentShop().textLevelCandyTrees, 
 			                            main.GetComponentShop().textPriceCandyTrees);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_BAGS_OF_CANDIES)) {
 
-			main.GetComponentShop().Buy(9, ComponentShop.CPS_BAGS_OF_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_BAGS_OF_CANDIES, ComponentShop.CPS_BAGS_OF_CANDIES, 
 			                            ComponentShop.PRICE_BAGS_OF_CANDIES, main.GetComponentShop().textLevelBagsOfCandies, 
 			                            main.GetComponentShop().textPriceBagsOfCandies);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_PUDDING_MOUNTAINS)) {
 
-			main.GetComponentShop().Buy(10, ComponentShop.CPS_PUDDING_MOUNTAINS, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_PUDDING_MOUNTAINS, ComponentShop.CPS_PUDDING_MOUNTAINS, 
 			                            ComponentShop.PRICE_PUDDING_MOUNTAINS, main.GetComponentShop().textLevelPuddingMountains, 
 			                            main.GetComponentShop().textPricePuddingMountains);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_CHOCO_MOUNTAINS)) {
 
-			main.GetComponentShop().Buy(11, ComponentShop.CPS_CHOCO_MOUNTAINS, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_CHOKO_MOUNTAINS, ComponentShop.CPS_CHOCO_MOUNTAINS, 
 			                            ComponentShop.PRICE_CHOCO_MOUNTAINS, main.GetComponentShop().textLevelChokoMountains, 
 			                            main.GetComponentShop().textPriceChokoMountains);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_CANDY_FLOWERS)) {
 			
-			main.GetComponentShop().Buy(12, ComponentShop.CPS_CANDY_FLOWERS, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_CANDY_FLOWERS, ComponentShop.CPS_CANDY_FLOWERS, 
 			                            ComponentShop.PRICE_CANDY_FLOWERS, main.GetComponentShop().textLevelCandyFlowers, 
 			                            main.GetComponentShop().textPriceCandyFlowers);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_ALIEN_CANDIES)) {
 			
-			main.GetComponentShop().Buy(13, ComponentShop.CPS_ALIEN_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_ALIEN_CANDIES, ComponentShop.CPS_ALIEN_CANDIES, 
 			                            ComponentShop.PRICE_ALIEN_CANDIES, main.GetComponentShop().textLevelAlienCandies, 
 			                            main.GetComponentShop().textPriceAlienCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_ALIEN_TREES)) {
 			
-			main.GetComponentShop().Buy(14, ComponentShop.CPS_ALIEN_TREES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_ALIEN_TREES, ComponentShop.CPS_ALIEN_TREES, 
 			                            ComponentShop.PRICE_ALIEN_TREES, main.GetComponentShop().textLevelAlienTrees, 
 			                            main.GetComponentShop().textPriceAlienTrees);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_ALIEN_SPIRALS)) {
 			
-			main.GetComponentShop().Buy(15, ComponentShop.CPS_ALIEN_SPIRALS, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_ALIEN_SPIRALS, ComponentShop.CPS_ALIEN_SPIRALS, 
 			                            ComponentShop.PRICE_ALIEN_SPIRALS, main.GetComponentShop().textLevelAlienSpirals, 
 			                            main.GetComponentShop().textPriceAlienSpirals);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_ALIEN_MUSHROOMS)) {
 			
-			main.GetComponentShop().Buy(16, ComponentShop.CPS_ALIEN_MUSHROOMS, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_ALIEN_MUSHROOMS, ComponentShop.CPS_ALIEN_MUSHROOMS, 
 			                            ComponentShop.PRICE_ALIEN_MUSHROOMS, main.GetComponentShop().textLevelAlienMushrooms, 
 			                            main.GetComponentShop().textPriceAlienMushrooms);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_ALIEN_VIRUS)) {
 			
-			main.GetComponentShop().Buy(17, ComponentShop.CPS_ALIEN_VIRUS, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_ALIEN_VIRUS, ComponentShop.CPS_ALIEN_VIRUS, 
 			                            ComponentShop.PRICE_ALIEN_VIRUS, main.GetComponentShop().textLevelAlienVirus, 
 			                            main.GetComponentShop().textPriceAlienVirus);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_EARTH_CANDIES)) {
 			
-			main.GetComponentShop().Buy(18, ComponentShop.CPS_EARTH_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_EARTH_CANDIES, ComponentShop.CPS_EARTH_CANDIES, 
 			                            ComponentShop.PRICE_EARTH_CANDIES, main.GetComponentShop().textLevelEarthCandies, 
 			                            main.GetComponentShop().textPriceEarthCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_MARS_CANDIES)) {
 			
-			main.GetComponentShop().Buy(19, ComponentShop.CPS_MARS_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_MARS_CANDIES, ComponentShop.CPS_MARS_CANDIES, 
 			                            ComponentShop.PRICE_MARS_CANDIES, main.GetComponentShop().textLevelMarsCandies, 
 			                            main.GetComponentShop().textPriceMarsCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_JUPITER_CANDIES)) {
 			
-			main.GetComponentShop().Buy(20, ComponentShop.CPS_JUPITER_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_JUPITER_CANDIES, ComponentShop.CPS_JUPITER_CANDIES, 
 			                            ComponentShop.PRICE_JUPITER_CANDIES, main.GetComponentShop().textLevelJupiterCandies, 
 			                            main.GetComponentShop().textPriceJupiterCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_SATURN_CANDIES)) {
 			
-			main.GetComponentShop().Buy(21, ComponentShop.CPS_SATURN_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_SATURN_CANDIES, ComponentShop.CPS_SATURN_CANDIES, 
 			                            ComponentShop.PRICE_SATURN_CANDIES, main.GetComponentShop().textLevelSaturnCandies, 
 			                            main.GetComponentShop().textPriceSaturnCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_URANUS_CANDIES)) {
 			
-			main.GetComponentShop().Buy(22, ComponentShop.CPS_URANUS_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_URANUS_CANDIES, ComponentShop.CPS_URANUS_CANDIES, 
 			                            ComponentShop.PRICE_URANUS_CANDIES, main.GetComponentShop().textLevelUranusCandies, 
 			                            main.GetComponentShop().textPriceUranusCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_NEPTUNE_CANDIES)) {
 			
-			main.GetComponentShop().Buy(23, ComponentShop.CPS_NEPTUNE_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_NEPTUNE_CANDIES, ComponentShop.CPS_NEPTUNE_CANDIES, 
 			                            ComponentShop.PRICE_NEPTUNE_CANDIES, main.GetComponentShop().textLevelNeptuneCandies, 
 			                            main.GetComponentShop().textPriceNeptuneCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_PLUTON_CANDIES)) {
 			
-			main.GetComponentShop().Buy(24, ComponentShop.CPS_PLUTON_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_PLUTON_CANDIES, ComponentShop.CPS_PLUTON_CANDIES, 
 			                            ComponentShop.PRICE_PLUTON_CANDIES, main.GetComponentShop().textLevelPlutonCandies, 
 			                            main.GetComponentShop().textPricePlutonCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_MILKY_WAY)) {
 			
-			main.GetComponentShop().Buy(25, ComponentShop.CPS_MILKY_WAY, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_MILKY_WAY, ComponentShop.CPS_MILKY_WAY, 
 			                            ComponentShop.PRICE_MILKY_WAY, main.GetComponentShop().textLevelMilkyWay, 
 			                            main.GetComponentShop().textPriceMilkyWay);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_ASTEROID_CANDIES)) {
 			
-			main.GetComponentShop().Buy(26, ComponentShop.CPS_ASTEROID_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_ASTEROID_CANDIES, ComponentShop.CPS_ASTEROID_CANDIES, 
 			                            ComponentShop.PRICE_ASTEROID_CANDIES, main.GetComponentShop().textLevelAsteriodCandies, 
 			                            main.GetComponentShop().textPriceAsteriodCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_SUN_CANDIES)) {
 			
-			main.GetComponentShop().Buy(27, ComponentShop.CPS_SUN_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_SUN_CANDIES, ComponentShop.CPS_SUN_CANDIES, 
 			                            ComponentShop.PRICE_SUN_CANDIES, main.GetComponentShop().textLevelSunCandies, 
 			                            main.GetComponentShop().textPriceSunCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_UNIVERSE_CANDIES)) {
 			
-			main.GetComponentShop().Buy(28, ComponentShop.CPS_UNIVERSE_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_UNIVERSE_CANDIES, ComponentShop.CPS_UNIVERSE_CANDIES, 
 			                            ComponentShop.PRICE_UNIVERSE_CANDIES, main.GetComponentShop().textLevelUniverseCandies, 
 			                            main.GetComponentShop().textPriceUniverseCandies);
 			
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_SHOP_GOD)) {
 			
-			main.GetComponentShop().Buy(29, ComponentShop.CPS_GOD_CANDIES, 
+			main.GetComponentShop().Buy(ComponentShop.INDEX_GOD_CANDIES, ComponentShop.CPS_GOD_CANDIES, 
 			                            ComponentShop.PRICE_GOD_CANDIES, main.GetComponentShop().textLevelGod, 
 			                            main.GetComponentShop().textPriceGod);
 			
@@ -366,23 +363,21 @@ public class OnButtonClick : MonoBehaviour {
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_BOOSTER_X2_30_SEC)) {
 			
-			// UseBooster takes a zero-based slot. Going by the button names, 0 is x2 for 30
-			// seconds, 1 for one minute, 2 for one hour and 3 for twelve hours.
-			main.GetComponentBoosters().UseBooster (0);
+			main.GetComponentBoosters().UseBooster (ComponentBoosters.BOOSTER_X2_CLICK_30s);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_BOOSTER_X2_1_MIN)) {
 
-			main.GetComponentBoosters().UseBooster (1);
+			main.GetComponentBoosters().UseBooster (ComponentBoosters.BOOSTER_X2_CLICK_1m);
 			// Only the one-minute booster also shows this hint, with an empty second argument.
 			main.GetComponentHelpMan().ShowHintHaveBoosterX2(ComponentHelpMan.HINT_BOOSTER_HAVE_SELECT_X2, string.Empty);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_BOOSTER_X2_1_HOUR)) {
 
-			main.GetComponentBoosters().UseBooster (2);
+			main.GetComponentBoosters().UseBooster (ComponentBoosters.BOOSTER_X2_CLICK_1h);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_BOOSTER_X2_12_HOURS)) {
 
-			main.GetComponentBoosters().UseBooster (3);
+			main.GetComponentBoosters().UseBooster (ComponentBoosters.BOOSTER_X2_CLICK_12h);
 
 		} else if (pressedObj.name.Equals (MainPrefs.BUTTON_LEADERBOARD)) {
 
