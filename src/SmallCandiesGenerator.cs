@@ -28,7 +28,7 @@ public class SmallCandiesGenerator : MonoBehaviour {
 			// The timer is reset rather than reduced by 1, so any overshoot is dropped.
 			timer = 0f;
 
-			GameObject prefabSmallCandy = Instantiate (this.prefabSmallCandy) as GameObject;
+			GameObject prefabSmallCandy = Instantiate (this.prefabSmallCandy);
 			prefabSmallCandy.transform.SetParent (main.GetParentSmallCandy ());
 			prefabSmallCandy.transform.localPosition = GenerateRandomVector3 ();
 			prefabSmallCandy.transform.localScale = new Vector3 (1f, 1f, 1f);
